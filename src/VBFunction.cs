@@ -31,7 +31,7 @@ namespace ReadsStat
 		public static string VBRight(string s, int n)
 		{
 			int Len = s.Length;
-			return Strings.Mid(s, Len - n + 1);
+			return Strings.Mid(s, Math.Max(Len - n + 1, 1));
 		}
 
 		public static void swap(ref int a, ref int b)

@@ -27,6 +27,7 @@ namespace ReadsStat
 		{
 			Assert.Equal("reads", VBFunction.VBLeft("reads.fastq", 5));
 			Assert.Equal("fastq", VBFunction.VBRight("reads.fastq", 5));
+			Assert.Equal("reads", VBFunction.VBRight("reads", 9));
 		}
 
 		[Fact]
