@@ -166,7 +166,10 @@ namespace ReadsStat
 			{
 				// ReadLine() should be a string variable
 				string newline = stin.ReadLine();
-				LineNumber += 1;
+				if (newline != null)
+				{
+					LineNumber += 1;
+				}
 			}
 			while (stin.EndOfStream == false);
 			stin.Close();
