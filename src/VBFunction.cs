@@ -10,15 +10,15 @@ namespace ReadsStat
 	{
 		public static string VBstring(char c, int n)
 		{
-			byte A_0;
+			byte AscCode;
 			int I;
 
 			byte[] rA = new byte[n - 1 + 1];
-			A_0 = (byte)Strings.Asc(c);
+			AscCode = (byte)Strings.Asc(c);
 			int loopto = n - 1;
 			for (I = 0; I <= loopto; I++)
 			{
-				rA[I] = A_0;
+				rA[I] = AscCode;
 			}
 			return Encoding.ASCII.GetString(rA);
 		}
