@@ -15,8 +15,7 @@ namespace ReadsStat
 
 			byte[] rA = new byte[n - 1 + 1];
 			AscCode = (byte)Strings.Asc(c);
-			int loopto = n - 1;
-			for (I = 0; I <= loopto; I++)
+			for (I = 0; I <= n - 1; I++)
 			{
 				rA[I] = AscCode;
 			}
@@ -54,8 +53,7 @@ namespace ReadsStat
 			int I;
 			int Ubound = a.GetUpperBound(0);
 			y = new byte[Ubound + 1];
-			int loopto = Ubound;
-			for (I = 0; I <= loopto; I++)
+			for (I = 0; I <= Ubound; I++)
 			{
 				y[Ubound - I] = a[I];
 			}
@@ -67,9 +65,7 @@ namespace ReadsStat
 			int i;
 			int L = s.Length;
 
-			int loopto = L - 1;
-
-			for (i = 0; i <= loopto; i++)
+			for (i = 0; i <= L - 1; i++)
 			{
 				if (!char.IsLetterOrDigit(s[i]))
 				{
@@ -179,8 +175,7 @@ namespace ReadsStat
 			inStream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 			stin = new StreamReader(inStream);
 
-			int loopto = LineNumber;
-			for (int i = 1; i <= loopto; i++)
+			for (int i = 1; i <= LineNumber; i++)
 			{
 				line[i] = stin.ReadLine();
 			}
@@ -195,9 +190,8 @@ namespace ReadsStat
 			string[] line = ReadLinesToStringArray(filename);
 			int UBound = line.GetUpperBound(0);
 			int[] intline = new int[UBound + 1];
-			int loopto = UBound;
 
-			for (i = 1; i <= loopto; i++)
+			for (i = 1; i <= UBound; i++)
 			{
 				intline[i] = Conversions.ToInteger(line[i]);
 			}
@@ -212,8 +206,7 @@ namespace ReadsStat
 			int UBound = line.GetUpperBound(0);
 			long[] longline = new long[UBound + 1];
 
-			int loopto = UBound;
-			for (i = 1; i <= loopto; i++)
+			for (i = 1; i <= UBound; i++)
 			{
 				longline[i] = Conversions.ToLong(line[i]);
 			}
@@ -228,8 +221,7 @@ namespace ReadsStat
 			int UBound = line.GetUpperBound(0);
 			float[] singleline = new float[UBound + 1];
 
-			int loopto = UBound;
-			for (i = 1; i <= loopto; i++)
+			for (i = 1; i <= UBound; i++)
 			{
 				singleline[i] = Conversions.ToSingle(line[i]);
 			}
@@ -244,8 +236,7 @@ namespace ReadsStat
 			int UBound = line.GetUpperBound(0);
 			double[] doubleline = new double[UBound + 1];
 
-			int loopto = UBound;
-			for (i = 1; i <= loopto; i++)
+			for (i = 1; i <= UBound; i++)
 			{
 				doubleline[i] = Conversions.ToDouble(line[i]);
 			}
