@@ -13,7 +13,7 @@ namespace ReadsStat
 			byte AscCode;
 			int I;
 
-			byte[] rA = new byte[n - 1 + 1];
+			byte[] rA = new byte[n];
 			AscCode = (byte)Strings.Asc(c);
 			for (I = 0; I <= n - 1; I++)
 			{
